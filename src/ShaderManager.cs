@@ -1,4 +1,3 @@
-using UnityEngine.Rendering;
 using UnityEngine;
 public class ShaderManager : MonoBehaviour
 {

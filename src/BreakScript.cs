@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Hidden in play when it is used up; Restore shows it again.
+/// </summary>
+public class BreakScript : MonoBehaviour
+{
+  public void Restore()
+  {
+    gameObject.SetActive(true);
+  }
+}

@@ -1,0 +1,6 @@
+using UnityEngine.SceneManagement;
+
+public class ScenesManager
+{
+  public static string CurrentSceneName => SceneManager.GetActiveScene().name;
+}

@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine, not Unity: the log, written to the console.
+using System;
+
+namespace UnityEngine
+{
+  public static class Debug
+  {
+    public static void Log(object message) => Console.WriteLine(message);
+  }
+}
