@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -44,6 +45,11 @@ public class Program
     UIManager.ShowUI(UIManager.id.menuShop);
     UIManager.SetScreen(true);
     Console.WriteLine($"9. screens: {screens.Length}, {shop.gameObject.name} enabled after HideUI {hidden}, after ShowUI {shop.enabled}, matchWidthOrHeight on a tablet {shop.GetComponent<CanvasScaler>().matchWidthOrHeight}");
+
+    Scene.Load(Scene.Add<TimeManager>("clock"));
+    ulong online = TimeManager.OnlineTime();
+    Thread.Sleep(1000);
+    Console.WriteLine($"10. network time: OnlineTime {online}, OfflineTime a second later {TimeManager.OfflineTime}, GetNetworkTime {TimeManager.GetNetworkTime()}");
   }
 
   /// <summary>
