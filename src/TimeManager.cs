@@ -108,14 +108,15 @@ public class TimeManager : MonoBehaviour
       //The UDP port number assigned to NTP is 123
       var ipEndPoint = new IPEndPoint(addresses[0], 123);
 
-      var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+      using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+      {
+        socket.Connect(ipEndPoint);
+        socket.ReceiveTimeout = 3000;
 
-      socket.Connect(ipEndPoint);
-      socket.ReceiveTimeout = 3000;
-
-      socket.Send(ntpData);
-      socket.Receive(ntpData);
-      socket.Close();
+        socket.Send(ntpData);
+        socket.Receive(ntpData);
+        socket.Close();
+      }
 
       //Offset to get to the "Transmit Timestamp" field (time at which the reply 
       //departed the server for the client, in 64-bit timestamp format."
