@@ -144,25 +144,25 @@ public class RestoreManager : MonoBehaviour
 		{
 			breakObjects[i].Restore();
 		}
-		for (int j = itemCoinsID; j < itemCoins.Count; j++)
+		for (int i = itemCoinsID; i < itemCoins.Count; i++)
 		{
-			itemCoins[j].Restore();
+			itemCoins[i].Restore();
 		}
-		for (int k = itemTimesID; k < itemTimes.Count; k++)
+		for (int i = itemTimesID; i < itemTimes.Count; i++)
 		{
-			itemTimes[k].Restore();
+			itemTimes[i].Restore();
 		}
-		for (int l = itemSpeedID; l < itemSpeeds.Count; l++)
+		for (int i = itemSpeedID; i < itemSpeeds.Count; i++)
 		{
-			itemSpeeds[l].Restore();
+			itemSpeeds[i].Restore();
 		}
-		for (int m = itemCrystalID; m < itemCrystals.Count; m++)
+		for (int i = itemCrystalID; i < itemCrystals.Count; i++)
 		{
-			itemCrystals[m].Restore();
+			itemCrystals[i].Restore();
 		}
-		for (int n = itemBoomID; n < itemBooms.Count; n++)
+		for (int i = itemBoomID; i < itemBooms.Count; i++)
 		{
-			itemBooms[n].Restore();
+			itemBooms[i].Restore();
 		}
 		for (int i = itemEnergyID; i < itemEnergies.Count; i++)
 		{
