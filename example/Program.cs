@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
-/// The start: builds a small scene of the scripts as Unity would, and prints what each job gave.
+/// The start: builds a small scene of the scripts as Unity would, and prints what each script did.
 /// </summary>
 public class Program
 {
